@@ -7,7 +7,7 @@ namespace VideoManagement.Domain.Entities
     /// <summary>
     /// Stored fields that have no matching property are skipped on read instead of failing.
     /// </summary>
-    [BsonIgnoreExtraElements]
+    [BsonIgnoreExtraElements(Inherited = true)]
     public abstract class BaseEntity : IBaseDocument
     {
         /// <summary>
