@@ -27,7 +27,7 @@ namespace VideoManagement.Domain.Entities
         /// </summary>
         public virtual bool IsActive { get; set; } = true;
         /// <summary>
-        /// Ensure that it in Id property and not mapped to database
+        /// Ensure that it is the document Id and not mapped to database
         /// </summary>
         [BsonId]
         [NotMapped]
